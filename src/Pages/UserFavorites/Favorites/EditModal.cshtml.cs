@@ -9,7 +9,7 @@ using Ixtetor.Galralin.UserFavorites.Application.Contracts.UserFavorites.Favorit
 
 namespace Ixtetor.Galralin.UserFavorites.Web.Pages.UserFavorites.Favorites
 {
-    public class EditModalModel : UserFavoritesPageModel
+    public class EditModalModel : GalralinUserFavoritesPageModel
     {
         [HiddenInput]
         [BindProperty(SupportsGet = true)]

@@ -1,0 +1,4 @@
+namespace Ixtetor.Galralin.UserFavorites.Localization;
+
+// The module's texts, in the .resx beside this file.
+public class GalralinUserFavoritesResource;
