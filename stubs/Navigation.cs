@@ -61,8 +61,8 @@ public class MenuManager(IEnumerable<IMenuContributor> contributors, IServicePro
     {
         foreach (var item in menu.Items.ToList())
         {
-            if (item.RequiredPermissionName != null && !await authorization.IsGrantedAsync(item.RequiredPermissionName)) menu.Items.Remove(item);
-            await RemoveNotGrantedAsync(item);
+            if (item.RequiredPermissionName == null || await authorization.IsGrantedAsync(item.RequiredPermissionName)) await RemoveNotGrantedAsync(item);
+            else menu.Items.Remove(item);
         }
     }
 }

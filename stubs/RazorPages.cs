@@ -10,12 +10,16 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Layout
 {
     public interface IPageLayout
     {
-        PageLayout Content { get; }
+        ContentLayout Content { get; }
     }
 
     public class PageLayout : IPageLayout
     {
-        public PageLayout Content => this;
+        public ContentLayout Content { get; } = new();
+    }
+
+    public class ContentLayout
+    {
         public string? Title { get; set; }
         public string? MenuItemName { get; set; }
     }
