@@ -55,10 +55,5 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.RazorPages
 
 namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Bootstrap.Helpers
 {
-    // The address of the lookup whose items the dialog lists.
-    public abstract class LookupModalBase : RazorPages.GalralinPageModel
-    {
-        [BindProperty(SupportsGet = true)]
-        public string? LookupUrl { get; set; }
-    }
+    public abstract class LookupModalBase : RazorPages.GalralinPageModel;
 }
