@@ -1,3 +1,5 @@
+using System.Net;
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
@@ -6,10 +8,12 @@ namespace Ixtetor.Galralin.UserFavorites.Web.Tests;
 public class UserFavoritesTests
 {
     const string Favorites = "/UserFavorites/Favorites";
+    const string FavoriteLists = "/UserFavorites/FavoriteLists";
 
-    // The real Program, less the permission whose GrantedPermissions index is given.
+    // The real Program on a database file of its own, less the permission whose GrantedPermissions index is given.
     static HttpClient Start(int revoked = 9) =>
-        new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder.UseSetting($"GrantedPermissions:{revoked}", "")).CreateClient();
+        new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder.UseSetting($"GrantedPermissions:{revoked}", "")
+            .UseSetting("ConnectionStrings:Default", $"Data Source={Path.GetTempFileName()}")).CreateClient();
 
     [Fact]
     public async Task MainMenu_ShowsTheGrantedItems()
@@ -24,5 +28,20 @@ public class UserFavoritesTests
     {
         Assert.Contains("<button id=\"NewFavoriteButton\" icon=\"plus\" size=\"Small\" button-type=\"Primary\">New favorite</button>", await Start().GetStringAsync(Favorites));
         Assert.DoesNotContain("NewFavoriteButton", await Start(2).GetStringAsync(Favorites));
+    }
+
+    [Fact]
+    public async Task FavoriteLists_AddsANamedList()
+    {
+        var client = Start();
+        var token = Regex.Match(await client.GetStringAsync(FavoriteLists), "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value;
+        Task<HttpResponseMessage> Post(string name) =>
+            client.PostAsync(FavoriteLists, new FormUrlEncodedContent(new Dictionary<string, string> { ["Name"] = name, ["__RequestVerificationToken"] = token }));
+
+        var refused = await Post("");
+        Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+        Assert.Equal("The Name field is required.", await refused.Content.ReadAsStringAsync());
+        var page = await (await Post("Home & garden")).Content.ReadAsStringAsync();
+        Assert.Matches("<tbody>\\s*<tr>\\s*<td>Home &amp; garden</td>\\s*</tr>\\s*</tbody>", page);
     }
 }

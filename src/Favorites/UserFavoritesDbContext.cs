@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace Ixtetor.Galralin.UserFavorites.Favorites;
+
+public class UserFavoritesDbContext(DbContextOptions<UserFavoritesDbContext> options) : DbContext(options)
+{
+    public DbSet<FavoriteList> FavoriteLists => Set<FavoriteList>();
+}
