@@ -28,11 +28,11 @@ namespace Ixtetor.Galralin.UserFavorites.Web.Menus
         {
             var l = context.GetLocalizer<GalralinUserFavoritesResource>();
             // Order 1000 places this section after lower-ordered main menu entries.
-            var userfavoritesMenuItem = new ApplicationMenuItem(UserFavoritesMenus.Prefix,
+            var userFavoritesMenuItem = new ApplicationMenuItem(UserFavoritesMenus.Prefix,
                 l["Menu:UserFavorites"], icon: "fa fa-bookmark", order: 1000);
 
-            (context.Menu.Items).AddIfNotContains(userfavoritesMenuItem);
-            return userfavoritesMenuItem;
+            context.Menu.Items.AddIfNotContains(userFavoritesMenuItem);
+            return userFavoritesMenuItem;
         }
 
         private static void AddMenuItemFavoriteLists(MenuConfigurationContext context, ApplicationMenuItem parentMenu)
