@@ -29,8 +29,8 @@ namespace Ixtetor.Galralin.UserFavorites.Web.Pages.UserFavorites.Favorites
 
         public async Task OnGetAsync()
         {
-            var getResult = await _favoritesAppService.GetAsync(Id);
-            Favorite = ObjectMapper.Map<FavoriteListDto, FavoriteUpdateDto>(getResult);
+            var favorite = await _favoritesAppService.GetAsync(Id);
+            Favorite = ObjectMapper.Map<FavoriteDto, FavoriteUpdateDto>(favorite);
 
             var lookups = await _favoritesAppService.GetFavoriteListLookupAsync();
             FavoriteListLookupList = lookups.Items

@@ -4,7 +4,7 @@ namespace Ixtetor.Galralin.UserFavorites.Application.Contracts.UserFavorites.Fav
 
 public interface IFavoritesAppService
 {
-    Task<FavoriteListDto> GetAsync(Guid id);
+    Task<FavoriteDto> GetAsync(Guid id);
     Task<ListResultDto<LookupDto>> GetFavoriteListLookupAsync();
     Task UpdateAsync(Guid id, UpdateFavoriteInputDto input);
 }
@@ -23,7 +23,7 @@ public class FavoriteUpdateDto
 
 public class UpdateFavoriteInputDto : FavoriteUpdateDto;
 
-public class FavoriteListDto : FavoriteUpdateDto
+public class FavoriteDto : FavoriteUpdateDto
 {
     public Guid Id { get; set; }
 }
